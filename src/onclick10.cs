@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class onclick10 : MonoBehaviour
+{
+
+	public Button playB;
+	// Use this for initialization
+	void Start()
+	{
+		// Scene name must match a scene listed in build settings.
+		playB.onClick.AddListener(() => { SceneManager.LoadScene("DailyMission"); });
+
+
+	}
+
+	// Update is called once per frame
+	void Update()
+	{
+
+	}
+}
