@@ -18,7 +18,7 @@ public class PlayerSpawnPoint_SingleFight : MonoBehaviour
     void Start()
     {
         // Statics survive scene reloads. Count is 0 only at first start, after lose() or after a
-        // third win, so only then is a new order picked.
+        // win over the order's last enemy, so only then is a new order picked.
         if (count == 0)
         {
             // Integer Range excludes its max, giving rows 0 to 3.
@@ -31,8 +31,8 @@ public class PlayerSpawnPoint_SingleFight : MonoBehaviour
     public static void win()
     {
         count++;
-        // Wrapping at 3 means only the first three entries of each order are ever read.
-        if (count == 3)
+        // Wrapping after the order's last entry lets each of its enemies be fought in turn.
+        if (count == randomEnemy2dArray.GetLength(1))
         {
             count = 0;
         }
