@@ -48,7 +48,6 @@ namespace UnityEngine
         {
             var component = (Component)Activator.CreateInstance(componentType);
             component.gameObject = this;
-            component.name = name;
             components.Add(component);
             Send(component, "Awake", null);
             return component;
@@ -109,7 +108,7 @@ namespace UnityEngine
             set
             {
                 current = value;
-                Console.WriteLine(name + " at " + value);
+                Console.WriteLine(gameObject.name + " at " + value);
             }
         }
     }
@@ -182,21 +181,21 @@ namespace UnityEngine
 
         public AndroidJavaObject(string className, params object[] args)
         {
-            text = "new " + className + "(" + Join(args) + ")";
+            text = "new " + className + Arguments(args);
         }
 
-        public void Call(string methodName, params object[] args) => Console.WriteLine(text + "." + methodName + "(" + Join(args) + ")");
+        public void Call(string methodName, params object[] args) => Console.WriteLine(text + "." + methodName + Arguments(args));
 
         // Builder calls return the same object.
         public T Call<T>(string methodName, params object[] args)
         {
-            text += "." + methodName + "(" + Join(args) + ")";
+            text += "." + methodName + Arguments(args);
             return (T)(object)this;
         }
 
         public T GetStatic<T>(string fieldName) => Result<T>(text + "." + fieldName);
 
-        public T CallStatic<T>(string methodName, params object[] args) => Result<T>(text + "." + methodName + "(" + Join(args) + ")");
+        public T CallStatic<T>(string methodName, params object[] args) => Result<T>(text + "." + methodName + Arguments(args));
 
         public void Dispose() { }
 
@@ -204,7 +203,7 @@ namespace UnityEngine
 
         static T Result<T>(string value) => (T)(typeof(T) == typeof(string) ? value : (object)new AndroidJavaObject("") { text = value });
 
-        static string Join(object[] args) => string.Join(", ", args.Select(arg => arg is string s ? "\"" + s + "\"" : arg.ToString()));
+        static string Arguments(object[] args) => "(" + string.Join(", ", args.Select(arg => arg is string s ? "\"" + s + "\"" : arg.ToString())) + ")";
     }
 
     public class AndroidJavaClass : AndroidJavaObject
