@@ -25,21 +25,21 @@ public class RateApp : MonoBehaviour {
     }
     public void Share()
     {
-        AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
-        AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
+        using AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+        using AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
         // Plain-text ACTION_SEND intent carrying the same store link as Rate.
-        intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
+        intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND")).Dispose();
 
-        AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
+        using AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
         intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"),
-            "https://play.google.com/store/apps/details?id=" + androidPackageName);
-        intentObject.Call<AndroidJavaObject>("setType", "text/plain");
+            "https://play.google.com/store/apps/details?id=" + androidPackageName).Dispose();
+        intentObject.Call<AndroidJavaObject>("setType", "text/plain").Dispose();
 
-        AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
+        using AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        using AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
 
         // The chooser lets the user pick which app shares the link.
-        AndroidJavaObject chooser = intentClass.CallStatic<AndroidJavaObject>("createChooser", intentObject, "Share Fighting Game");
+        using AndroidJavaObject chooser = intentClass.CallStatic<AndroidJavaObject>("createChooser", intentObject, "Share Fighting Game");
         currentActivity.Call("startActivity", chooser);
 
     }
