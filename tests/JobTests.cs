@@ -7,7 +7,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each job of shared/JOBS.md, run through the example host as a player and the activity would run it.
+// Each job of the game, run through the example host as a player and the activity would run it.
 public class JobTests : IDisposable
 {
     readonly TextWriter console = Console.Out;
@@ -42,7 +42,7 @@ public class JobTests : IDisposable
     const string StoreLink = "https://play.google.com/store/apps/details?id=com.example.fightinggame";
 
     [Fact]
-    public void J1_EachLevelAndMissionButtonLoadsItsScene()
+    public void EachLevelAndMissionButtonLoadsItsScene()
     {
         var scenes = new Dictionary<string, string>
         {
@@ -57,20 +57,20 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J2_DailyMissionPlayButtonLoadsDailyMission()
+    public void DailyMissionPlayButtonLoadsDailyMission()
     {
         Assert.Equal("load scene DailyMission\n", Run("DailyMissionPlayer"));
     }
 
     [Fact]
-    public void J3_PickingAFighterSavesItAndLoadsTheFight()
+    public void PickingAFighterSavesItAndLoadsTheFight()
     {
         Assert.Equal("PlayerPrefs playerNumber = 2\nload scene OneOnOne\n", Run("PlayerSelection_SingleFight PlayerClick 2"));
         Assert.Equal(2, PlayerPrefs.GetInt("playerNumber"));
     }
 
     [Fact]
-    public void J4_LockedHeroesAskForAVideoAdAndUnlockOnTheActivitysReply()
+    public void LockedHeroesAskForAVideoAdAndUnlockOnTheActivitysReply()
     {
         var selection = PlayerSelection_SingleFight.mInstance;
         Assert.Equal("", Run("PlayerSelection_SingleFight Update"));
@@ -90,7 +90,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J4_UpdateKeepsSavedUnlocksHidden()
+    public void UpdateKeepsSavedUnlocksHidden()
     {
         PlayerPrefs.SetInt("Suo2", 1);
         Assert.Equal("lock2 hidden\n", Run("PlayerSelection_SingleFight Update"));
@@ -98,7 +98,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J5_FightSpawnsTheFighterAndWinsThroughTheWholeEnemyOrder()
+    public void FightSpawnsTheFighterAndWinsThroughTheWholeEnemyOrder()
     {
         Run("PlayerSelection_SingleFight PlayerClick 2");
         var order = PlayerSpawnPoint_SingleFight.randomEnemy2dArray;
@@ -122,7 +122,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J6_PauseShowsTheMenuAndStopsTimeThenResumes()
+    public void PauseShowsTheMenuAndStopsTimeThenResumes()
     {
         Assert.Equal("pauseMenuUI shown\nTime.timeScale = 0\nshowPause\n" + Activity + "showPauseAD()\n", Run("PauseMenu Pause"));
         Assert.Equal("pauseMenuUI hidden\nTime.timeScale = 1\n", Run("PauseMenu Pause"));
@@ -132,13 +132,13 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J7_RateOpensTheStorePage()
+    public void RateOpensTheStorePage()
     {
         Assert.Equal("open URL " + StoreLink + "\n", Run("RateApp Rate"));
     }
 
     [Fact]
-    public void J8_ShareStartsAChooserForTheStoreLink()
+    public void ShareStartsAChooserForTheStoreLink()
     {
         Assert.Equal(Activity + "startActivity(android.content.Intent.createChooser(new android.content.Intent()"
             + ".setAction(\"android.content.Intent.ACTION_SEND\").putExtra(\"android.content.Intent.EXTRA_TEXT\", \""
@@ -146,7 +146,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J9_OneAdBridgeAsksForGetNumAndSavesItsReply()
+    public void OneAdBridgeAsksForGetNumAndSavesItsReply()
     {
         Assert.Contains(Activity + "GetNum()\n", output.ToString());
         var first = Admob_Ads.instance;
@@ -161,7 +161,7 @@ public class JobTests : IDisposable
     }
 
     [Fact]
-    public void J10_ArenaUnlocksThroughTheMenuCameraOrIsOnlySaved()
+    public void ArenaUnlocksThroughTheMenuCameraOrIsOnlySaved()
     {
         Assert.Equal("lock3 hidden\nPlayerPrefs Suo3 = 1\n", Run("Admob_Ads unLockLeiTaiCallBack"));
 
