@@ -15,7 +15,7 @@ public class Admob_Ads : MonoBehaviour
 		}
 		else
 		{
-			Destroy(base.gameObject);
+			Destroy(gameObject);
 		}
 	}
 
